@@ -1,0 +1,6 @@
+public interface IStateSetter
+{
+    void Set(bool value);
+
+    void Set(int value);
+}

@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 ///</summary>
 [global::System.Xml.Serialization.XmlRootAttribute("DSInfoSafe")]
 [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-public sealed class ImageDataSet : DataSet {
+public sealed partial class ImageDataSet : DataSet {
     
     private InfosDataTable tableInfos;
     

@@ -104,6 +104,7 @@ public sealed class LoginForm : Form
         // mi_exit
         // 
         this.mi_exit.Text = "Exit";
+        this.mi_exit.Click += new System.EventHandler(this.Exit_keypressed);
         // 
         // ActionMenuItem
         // 

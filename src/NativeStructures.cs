@@ -1,6 +1,18 @@
 using System;
 using System.Runtime.InteropServices;
 
+internal enum NativeKind
+{
+}
+
+internal enum NativeLayout
+{
+}
+
+internal enum NativeStatus
+{
+}
+
 internal struct NativeWindowData
 {
     public int Size;

@@ -9,35 +9,44 @@ public sealed class ProvisioningChecker
 {
     public ProvisioningChecker() { }
 
+    /// <summary>
+    /// Builds the request that describes this application and device to the provisioning server.
+    /// </summary>
+    public static jaxbMobileApplicationRequest createApplicationRequest()
+    {
+        jaxbMobileApplicationRequest applicationRequest = new jaxbMobileApplicationRequest();
+        DeviceInfo deviceInfo = new DeviceInfo();
+        try
+        {
+            jaxbMobileApplicationRequest request = new jaxbMobileApplicationRequest();
+            request.Application = StringResources.GetString(-327617144);
+            request.AppVersion = Assembly.GetExecutingAssembly().GetName().Version.Major + "."
+                               + Assembly.GetExecutingAssembly().GetName().Version.Minor;
+            request.Manufacturer = deviceInfo.getManufacturer();
+            request.Model = DeviceSerialReader.readModel();
+            request.ProductFamily = StringResources.GetString(-327617184);
+            request.ProductVersion = Environment.OSVersion.Version.Major + "." + Environment.OSVersion.Version.Minor;
+            applicationRequest = request;
+        }
+        catch (Exception)
+        {
+            jaxbMobileApplicationRequest request = new jaxbMobileApplicationRequest();
+            request.Application = StringResources.GetString(-327617144);
+            request.AppVersion = Assembly.GetExecutingAssembly().GetName().Version.Major + "."
+                               + Assembly.GetExecutingAssembly().GetName().Version.Minor;
+            request.Manufacturer = deviceInfo.getManufacturer();
+            request.Model = deviceInfo.getModel();
+            request.ProductFamily = StringResources.GetString(-327617184);
+            request.ProductVersion = Environment.OSVersion.Version.Major + "." + Environment.OSVersion.Version.Minor;
+            applicationRequest = request;
+        }
+        return applicationRequest;
+    }
+
     public static ProvisioningResult CheckProvisioning()
     {
         try{
-            jaxbMobileApplicationRequest applicationRequest = new jaxbMobileApplicationRequest();
-            DeviceInfo deviceInfo = new DeviceInfo();
-            try
-            {
-                jaxbMobileApplicationRequest request = new jaxbMobileApplicationRequest();
-                request.Application = StringResources.GetString(-327617144);
-                request.AppVersion = Assembly.GetExecutingAssembly().GetName().Version.Major + "."
-                                   + Assembly.GetExecutingAssembly().GetName().Version.Minor;
-                request.Manufacturer = deviceInfo.getManufacturer();
-                request.Model = DeviceSerialReader.readModel();
-                request.ProductFamily = StringResources.GetString(-327617184);
-                request.ProductVersion = Environment.OSVersion.Version.Major + "." + Environment.OSVersion.Version.Minor;
-                applicationRequest = request;
-            }
-            catch (Exception)
-            {
-                jaxbMobileApplicationRequest request = new jaxbMobileApplicationRequest();
-                request.Application = StringResources.GetString(-327617144);
-                request.AppVersion = Assembly.GetExecutingAssembly().GetName().Version.Major + "."
-                                   + Assembly.GetExecutingAssembly().GetName().Version.Minor;
-                request.Manufacturer = deviceInfo.getManufacturer();
-                request.Model = deviceInfo.getModel();
-                request.ProductFamily = StringResources.GetString(-327617184);
-                request.ProductVersion = Environment.OSVersion.Version.Major + "." + Environment.OSVersion.Version.Minor;
-                applicationRequest = request;
-            }
+            jaxbMobileApplicationRequest applicationRequest = createApplicationRequest();
 
             XmlDocument doc = new XmlDocument();
             String str = StringResources.GetString(-327615225) + applicationRequest.Application

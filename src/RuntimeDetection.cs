@@ -12,8 +12,7 @@ public sealed class RuntimeDetection
     {
         // The assembly defining int identifies which core library is running.
         Assembly assembly = typeof(int).Assembly;
-        // Name is uppercased before comparing, so the suffix must be upper case to ever match.
-        if ((assembly != null) && assembly.FullName.ToUpper().EndsWith(StringResources.aho(-327614982)))
+        if ((assembly != null) && assembly.FullName.ToUpper().EndsWith(StringResources.GetString(-327614982).ToUpper()))
         {
             return true;
         }
@@ -23,7 +22,7 @@ public sealed class RuntimeDetection
     public static bool MatchesRuntimeSignatureTwo()
     {
         Assembly assembly = typeof(int).Assembly;
-        if ((assembly != null) && assembly.FullName.ToUpper().EndsWith(StringResources.aho(-327615021)))
+        if ((assembly != null) && assembly.FullName.ToUpper().EndsWith(StringResources.GetString(-327615021).ToUpper()))
         {
             return true;
         }

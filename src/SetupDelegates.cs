@@ -1,6 +1,27 @@
 #pragma warning disable 1591
 
+using System;
 using System.Windows.Forms;
+
+public class ValueChangedArgs : EventArgs
+{
+}
+
+public class SelectionArgs : EventArgs
+{
+}
+
+public class StateArgs : EventArgs
+{
+}
+
+public class ProgressArgs : EventArgs
+{
+}
+
+public class ControlArgs : EventArgs
+{
+}
 
 public delegate void ValueChangedHandler(object sender, ValueChangedArgs e);
 

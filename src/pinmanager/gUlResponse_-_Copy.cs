@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Web.Services.Protocols;
 using System.Web.Services;
+using pinmanager.PinManagerService;
 namespace pinmanager
 {
     namespace MobileProvisioningLogic
@@ -319,6 +320,114 @@ namespace pinmanager
 				}
 			}
 		} 
+
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.Xml.Serialization.XmlTypeAttribute(TypeName = "gIl", Namespace = "http://provisioning.server.dorrotix.com/")]
+        public class ActivationRequest
+        {
+            
+            private string aidField;
+            
+            private string lField;
+            
+            private string pField;
+            
+            private string pvField;
+            
+            private bool smsField;
+
+            [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+            public string aid
+            {
+                get
+                {
+                    return this.aidField;
+                }
+                set
+                {
+                    this.aidField = value;
+                }
+            }
+
+            [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+            public string l
+            {
+                get
+                {
+                    return this.lField;
+                }
+                set
+                {
+                    this.lField = value;
+                }
+            }
+
+            [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+            public string p
+            {
+                get
+                {
+                    return this.pField;
+                }
+                set
+                {
+                    this.pField = value;
+                }
+            }
+
+            [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+            public string pv
+            {
+                get
+                {
+                    return this.pvField;
+                }
+                set
+                {
+                    this.pvField = value;
+                }
+            }
+
+            [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+            public bool sms
+            {
+                get
+                {
+                    return this.smsField;
+                }
+                set
+                {
+                    this.smsField = value;
+                }
+            }
+        }
+
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.Xml.Serialization.XmlTypeAttribute(TypeName = "gIlResponse", Namespace = "http://provisioning.server.dorrotix.com/")]
+        public class ActivationResponse
+        {
+            
+            private string rField;
+
+            [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
+            public string r
+            {
+                get
+                {
+                    return this.rField;
+                }
+                set
+                {
+                    this.rField = value;
+                }
+            }
+        }
+
+        [System.Diagnostics.DebuggerStepThroughAttribute()]
+        [System.Xml.Serialization.XmlTypeAttribute(TypeName = "gUl", Namespace = "http://provisioning.server.dorrotix.com/")]
+        public class UserLookupRequest
+        {
+        }
         
         [System.Xml.Serialization.XmlIncludeAttribute(typeof(abstractJAXB))]
         [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -333,23 +442,23 @@ namespace pinmanager
             
             [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
             [return: System.Xml.Serialization.XmlElementAttribute("gIlResponse", Namespace="http://provisioning.server.dorrotix.com/")]
-            public gIlResponse FetchInfo([System.Xml.Serialization.XmlElementAttribute("gIl", Namespace="http://provisioning.server.dorrotix.com/")] InfoRequest request)
+            public ActivationResponse FetchInfo([System.Xml.Serialization.XmlElementAttribute("gIl", Namespace="http://provisioning.server.dorrotix.com/")] ActivationRequest request)
             {
                 object[] results = this.Invoke("FetchInfo", new object[] {
                             request});
-                return ((gIlResponse)(results[0]));
+                return ((ActivationResponse)(results[0]));
             }
             
-            public System.IAsyncResult BeginFetchInfo(InfoRequest request, System.AsyncCallback callback, object asyncState)
+            public System.IAsyncResult BeginFetchInfo(ActivationRequest request, System.AsyncCallback callback, object asyncState)
             {
                 return this.BeginInvoke("FetchInfo", new object[] {
                             request}, callback, asyncState);
             }
             
-            public gIlResponse EndFetchInfo(System.IAsyncResult asyncResult)
+            public ActivationResponse EndFetchInfo(System.IAsyncResult asyncResult)
             {
                 object[] results = this.EndInvoke(asyncResult);
-                return ((gIlResponse)(results[0]));
+                return ((ActivationResponse)(results[0]));
             }
             
             [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]

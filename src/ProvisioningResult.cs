@@ -1,0 +1,10 @@
+/// <summary>
+/// Outcome of the update check.
+/// </summary>
+public enum ProvisioningResult
+{
+    UpToDate,
+    UpdateAvailable,
+    UpdateRequired,
+    Error
+}

@@ -34,10 +34,10 @@ public sealed class InputPanelForm : Form
     }
 
     /// <summary>
-    /// Closing the main screen ends the program
+    /// Closing the main screen ends the program, once the login screen, its owner, is back in its own loop
     /// </summary>
     private void InputPanelForm_Closed(object sender, EventArgs e)
     {
-        Application.Exit();
+        this.Owner.BeginInvoke(new MethodInvoker(Application.Exit));
     }
 }

@@ -6,27 +6,16 @@ using System.Windows.Forms;
 /// </summary>
 public static class Program
 {
-    private static bool exited;
-
     /// <summary>
     /// Runs the update check, then the login screen unless the check ended the program.
     /// </summary>
     [STAThread]
     public static void Main()
     {
-        Application.ApplicationExit += new EventHandler(Application_Exit);
         ProvisioningChecker.CheckProvisioning();
-        if (!exited)
+        if (!ProvisioningChecker.hasEnded())
         {
             Application.Run(new LoginForm());
         }
-    }
-
-    /// <summary>
-    /// Notes that the program was ended.
-    /// </summary>
-    private static void Application_Exit(object sender, EventArgs e)
-    {
-        exited = true;
     }
 }

@@ -7,7 +7,17 @@ using System.Net;
 
 public sealed class ProvisioningChecker
 {
+    private static bool ended;
+
     public ProvisioningChecker() { }
+
+    /// <summary>
+    /// Whether the check ended the program (an update was started or the device has no account)
+    /// </summary>
+    public static bool hasEnded()
+    {
+        return ended;
+    }
 
     /// <summary>
     /// Builds the request that describes this application and device to the provisioning server.
@@ -45,6 +55,7 @@ public sealed class ProvisioningChecker
 
     public static ProvisioningResult CheckProvisioning()
     {
+        ended = false;
         try{
             jaxbMobileApplicationRequest applicationRequest = createApplicationRequest();
 
@@ -117,6 +128,7 @@ public sealed class ProvisioningChecker
                             ActivationResponse response = service.FetchInfo(request);
                             String Result = response.r;
                             System.Diagnostics.Process.Start(Result, null);
+                            ended = true;
                             Application.Exit();
                         }
                     }
@@ -127,6 +139,7 @@ public sealed class ProvisioningChecker
                                         MessageBoxButtons.YesNo,
                                         MessageBoxIcon.Question,
                                         MessageBoxDefaultButton.Button1);
+                        ended = true;
                         Application.Exit();
                     }
                     return ProvisioningResult.UpdateRequired;
@@ -150,6 +163,7 @@ public sealed class ProvisioningChecker
                             ActivationResponse response = service.FetchInfo(request);
                             String Result = response.r;
                             System.Diagnostics.Process.Start(Result, null);
+                            ended = true;
                             Application.Exit();
                         }
                     }
@@ -160,6 +174,7 @@ public sealed class ProvisioningChecker
                                         MessageBoxButtons.YesNo,
                                         MessageBoxIcon.Question,
                                         MessageBoxDefaultButton.Button1);
+                        ended = true;
                         Application.Exit();
                     }
                     return ProvisioningResult.UpdateAvailable;

@@ -15,7 +15,15 @@ public static class Program
         ProvisioningChecker.CheckProvisioning();
         if (!ProvisioningChecker.hasEnded())
         {
-            Application.Run(new LoginForm());
+            LoginForm loginForm = new LoginForm();
+            try
+            {
+                Application.Run(loginForm);
+            }
+            catch (ObjectDisposedException) when (loginForm.IsDisposed)
+            {
+                // The login screen ended the program while it was opening (closed provisioning); on Mono, Run then still shows it.
+            }
         }
     }
 }

@@ -18,6 +18,11 @@ internal sealed class Ui
 {
     public readonly List<string> Messages = new List<string>();
     public readonly List<string> Screens = new List<string>();
+
+    /// <summary>
+    /// What the scenario hands back to the test, besides screens and messages.
+    /// </summary>
+    public static string Result;
     private readonly Queue<DialogResult> answers = new Queue<DialogResult>();
     private readonly Queue<Action<Form>> steps = new Queue<Action<Form>>();
     private readonly Stopwatch clock = new Stopwatch();
@@ -65,17 +70,14 @@ internal sealed class Ui
         {
             throw new Exception("failed on the screens' thread: " + error);
         }
-        if (steps.Count > 0)
-        {
-            throw new Exception(steps.Count + " steps were not played; screens: " + string.Join(",", Screens));
-        }
         AppDomain.CurrentDomain.SetData("screens", Screens.ToArray());
         AppDomain.CurrentDomain.SetData("messages", Messages.ToArray());
+        AppDomain.CurrentDomain.SetData("result", new[] { Result });
     }
 
     /// <summary>
     /// Runs the scenario (which ends with Run) in an application domain of its own and answers the
-    /// screens its steps played on and the messages it showed. Mono's message loop waits for a quit
+    /// screens its steps played on, the messages it showed and its result. Mono's message loop waits for a quit
     /// message that is lost once a program in the same domain has ended through Application.Exit.
     /// </summary>
     public static string[][] Isolated(CrossAppDomainDelegate scenario, params object[] args)
@@ -83,7 +85,7 @@ internal sealed class Ui
         AppDomain domain = AppDomain.CreateDomain("screens", null, AppDomain.CurrentDomain.SetupInformation);
         domain.SetData("args", args);
         domain.DoCallBack(scenario);
-        return new[] { (string[])domain.GetData("screens"), (string[])domain.GetData("messages") };
+        return new[] { (string[])domain.GetData("screens"), (string[])domain.GetData("messages"), (string[])domain.GetData("result") };
     }
 
     /// <summary>

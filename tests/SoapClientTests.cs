@@ -1,0 +1,68 @@
+using System.Linq;
+using System.Net;
+using pinmanager.MobileProvisioningLogic;
+using pinmanager.PinManagerService;
+using Xunit;
+
+public class SoapClientTests : ServerTests
+{
+    public SoapClientTests()
+    {
+        Serve("1.0", false);
+        Register("alice", "1234");
+        Register("bob", "5678");
+    }
+
+    private static MobileInfoSafeManager InfoSafe(string user, string pin)
+    {
+        MobileInfoSafeManager client = new MobileInfoSafeManager();
+        client.Url = Address + "infosafe";
+        client.PreAuthenticate = true;
+        client.Credentials = new NetworkCredential(user, pin);
+        return client;
+    }
+
+    private static jaxbInfoSafeInfo Info(int id, string category)
+    {
+        return new jaxbInfoSafeInfo { Id = id, ContentName = category, Title = "title " + id, Content = "content " + id };
+    }
+
+    [Fact]
+    public void ProvisioningClientQueriesLooksUpAndFetchesFromTheServer()
+    {
+        MobileProvisioningManagerBeanService service = Provisioning("alice", "1234");
+
+        ProvisionRecord[] records = service.QueryMobileUsers(new MobileUserQuery { UserName = "bob" });
+        Assert.Equal(new[] { "2 bob" }, records.Select(r => r.RecordId + " " + r.Name));
+        Assert.Equal("1", service.LookupUser(new UserLookupRequest()).Result);
+        ActivationResponse response = service.FetchInfo(new ActivationRequest { aid = "app", l = "en", p = "family", pv = "6.1", sms = true });
+        Assert.Equal(Address + "download/app?l=en&p=family&pv=6.1", response.r);
+    }
+
+    [Fact]
+    public void InfoSafeClientSynchronizesCategoriesAndKeepsImageKeys()
+    {
+        MobileInfoSafeManager client = InfoSafe("alice", "1234");
+        InfoSafeSyncRequest request = new InfoSafeSyncRequest();
+        request.Infos = new InfoSafeInfoList { Items = new[] { Info(1, "Bank"), Info(2, "Mail"), Info(3, "Bank") } };
+        jaxbInfoSafeInfoCategory[] categories = client.SynchronizeInfoCategories(request);
+        Assert.Equal(new[] { "Bank 1,3", "Mail 2" }, categories.Select(c => c.Name + " " + string.Join(",", c.Items.Select(i => i.Id))));
+
+        client.ProcessInfoSafeItem(new InfoSafeItemKey { isiid = 1, imgid = 7 });
+        request = new InfoSafeSyncRequest { Deletions = new jaxbDeletedInfoSafeInfoIds { Ids = new[] { 2, 3 } } };
+        jaxbInfoSafeInfo info = Assert.Single(Assert.Single(client.SynchronizeInfoCategories(request)).Items);
+        Assert.Equal("title 1", info.Title);
+        Assert.Equal(new[] { 7 }, info.imgids);
+        Assert.Null(info.Note);
+        Assert.Empty(InfoSafe("bob", "5678").SynchronizeInfoCategories(new InfoSafeSyncRequest()) ?? new jaxbInfoSafeInfoCategory[0]);
+    }
+
+    [Fact]
+    public void WrongCredentialsAreRefused()
+    {
+        WebException refused = Assert.Throws<WebException>(() => Provisioning("alice", "9999").LookupUser(new UserLookupRequest()));
+        Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
+        refused = Assert.Throws<WebException>(() => InfoSafe("alice", "9999").SynchronizeInfoCategories(new InfoSafeSyncRequest()));
+        Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
+    }
+}

@@ -22,7 +22,7 @@ public static class Program
             }
             catch (ObjectDisposedException) when (loginForm.IsDisposed)
             {
-                // The login screen ended the program while it was opening (closed provisioning); on Mono, Run then still shows it.
+                // The login screen ended the program while it was opening (provisioning closed unregistered); on Mono, Run then still tries to show the disposed form.
             }
         }
     }

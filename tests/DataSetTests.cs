@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.IO;
 using Xunit;
@@ -54,10 +55,15 @@ public class DataSetTests
         Assert.Throws<NoNullAllowedException>(() => infos.Rows.Add(infos.NewRow()));
     }
 
+    /// <summary>
+    /// Runs in a domain of its own: once a SOAP client has loaded System.Web, Mono's configuration no longer
+    /// reads the tests' appSettings.
+    /// </summary>
     [Fact]
     public void RuntimeSignatureMatchesWhateverTheCaseOfTheSuffix()
     {
-        Assert.True(RuntimeDetection.MatchesRuntimeSignatureOne());
-        Assert.False(RuntimeDetection.MatchesRuntimeSignatureTwo());
+        string[][] seen = Ui.Isolated(() => AppDomain.CurrentDomain.SetData("result",
+            new[] { RuntimeDetection.MatchesRuntimeSignatureOne() + " " + RuntimeDetection.MatchesRuntimeSignatureTwo() }));
+        Assert.Equal("True False", seen[2][0]);
     }
 }

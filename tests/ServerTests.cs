@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
 using pinmanager.MobileProvisioningLogic;
 using StandInServer;
 
@@ -43,14 +42,5 @@ public abstract class ServerTests : IDisposable
         MobileProvisioningManagerBeanService service = new MobileProvisioningManagerBeanService();
         service.Url = Address + "provisioning";
         service.regM(new regM { UserName = user, Pin = pin });
-    }
-
-    protected static MobileProvisioningManagerBeanService Provisioning(string user, string pin)
-    {
-        MobileProvisioningManagerBeanService service = new MobileProvisioningManagerBeanService();
-        service.Url = Address + "provisioning";
-        service.PreAuthenticate = true;
-        service.Credentials = new NetworkCredential(user, pin);
-        return service;
     }
 }

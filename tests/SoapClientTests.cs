@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Net;
+using System.Web.Services.Protocols;
 using pinmanager.MobileProvisioningLogic;
 using pinmanager.PinManagerService;
 using Xunit;
@@ -13,10 +14,13 @@ public class SoapClientTests : ServerTests
         Register("bob", "5678");
     }
 
-    private static MobileInfoSafeManager InfoSafe(string user, string pin)
+    /// <summary>
+    /// The program's client of the stand-in's service, sending the user's credentials.
+    /// </summary>
+    private static T Client<T>(string service, string user, string pin) where T : SoapHttpClientProtocol, new()
     {
-        MobileInfoSafeManager client = new MobileInfoSafeManager();
-        client.Url = Address + "infosafe";
+        T client = new T();
+        client.Url = Address + service;
         client.PreAuthenticate = true;
         client.Credentials = new NetworkCredential(user, pin);
         return client;
@@ -30,7 +34,7 @@ public class SoapClientTests : ServerTests
     [Fact]
     public void ProvisioningClientQueriesLooksUpAndFetchesFromTheServer()
     {
-        MobileProvisioningManagerBeanService service = Provisioning("alice", "1234");
+        MobileProvisioningManagerBeanService service = Client<MobileProvisioningManagerBeanService>("provisioning", "alice", "1234");
 
         ProvisionRecord[] records = service.QueryMobileUsers(new MobileUserQuery { UserName = "bob" });
         Assert.Equal(new[] { "2 bob" }, records.Select(r => r.RecordId + " " + r.Name));
@@ -42,7 +46,7 @@ public class SoapClientTests : ServerTests
     [Fact]
     public void InfoSafeClientSynchronizesCategoriesAndKeepsImageKeys()
     {
-        MobileInfoSafeManager client = InfoSafe("alice", "1234");
+        MobileInfoSafeManager client = Client<MobileInfoSafeManager>("infosafe", "alice", "1234");
         InfoSafeSyncRequest request = new InfoSafeSyncRequest();
         request.Infos = new InfoSafeInfoList { Items = new[] { Info(1, "Bank"), Info(2, "Mail"), Info(3, "Bank") } };
         jaxbInfoSafeInfoCategory[] categories = client.SynchronizeInfoCategories(request);
@@ -54,15 +58,15 @@ public class SoapClientTests : ServerTests
         Assert.Equal("title 1", info.Title);
         Assert.Equal(new[] { 7 }, info.imgids);
         Assert.Null(info.Note);
-        Assert.Empty(InfoSafe("bob", "5678").SynchronizeInfoCategories(new InfoSafeSyncRequest()) ?? new jaxbInfoSafeInfoCategory[0]);
+        Assert.Empty(Client<MobileInfoSafeManager>("infosafe", "bob", "5678").SynchronizeInfoCategories(new InfoSafeSyncRequest()) ?? new jaxbInfoSafeInfoCategory[0]);
     }
 
     [Fact]
     public void WrongCredentialsAreRefused()
     {
-        WebException refused = Assert.Throws<WebException>(() => Provisioning("alice", "9999").LookupUser(new UserLookupRequest()));
+        WebException refused = Assert.Throws<WebException>(() => Client<MobileProvisioningManagerBeanService>("provisioning", "alice", "9999").LookupUser(new UserLookupRequest()));
         Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
-        refused = Assert.Throws<WebException>(() => InfoSafe("alice", "9999").SynchronizeInfoCategories(new InfoSafeSyncRequest()));
+        refused = Assert.Throws<WebException>(() => Client<MobileInfoSafeManager>("infosafe", "alice", "9999").SynchronizeInfoCategories(new InfoSafeSyncRequest()));
         Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
     }
 }

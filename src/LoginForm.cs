@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using System;
 using System.Drawing;
+using System.Security.Cryptography;
 
 public sealed class LoginForm : Form
 {
@@ -291,8 +292,11 @@ public sealed class LoginForm : Form
     /// </summary>
     private void pb_top_Paint(object sender, PaintEventArgs e)
     {
-        Font font = new Font("Tahoma", 10, FontStyle.Bold);
-        e.Graphics.DrawString(MenuLabels.getDevicenameApp(), font, new SolidBrush(System.Drawing.Color.FromArgb(0,31,92)), 6*(this.CurrentAutoScaleDimensions.Width/96), 22*(this.CurrentAutoScaleDimensions.Height/96));
+        using (Font font = new Font("Tahoma", 10, FontStyle.Bold))
+        using (SolidBrush brush = new SolidBrush(System.Drawing.Color.FromArgb(0,31,92)))
+        {
+            e.Graphics.DrawString(MenuLabels.getDevicenameApp(), font, brush, 6*(this.CurrentAutoScaleDimensions.Width/96), 22*(this.CurrentAutoScaleDimensions.Height/96));
+        }
     }
 
     /// <summary>
@@ -305,6 +309,7 @@ public sealed class LoginForm : Form
             ProvisioningForm forms = new ProvisioningForm();
             forms.Closed += new EventHandler(SetupOl_Closed);
             forms.ShowDialog();
+            forms.Dispose();
         }               
     }
     /// <summary>
@@ -386,7 +391,7 @@ public sealed class LoginForm : Form
             {
                 if ((tb_password.Text == tb_password_verify.Text) && tb_password.Text.Length >= 4)
                 {
-                    SettingsReader.writeToStorage(StringResources.GetString(-327620513), tb_password.Text);
+                    SettingsReader.writeToStorage(StringResources.GetString(-327620513), hashPassword(tb_password.Text, ""));
                 }
                 else
                 {
@@ -399,7 +404,8 @@ public sealed class LoginForm : Form
                 }
 
             }
-            if (SettingsReader.readToStorage(StringResources.GetString(-327620513),"") == tb_password.Text)
+            string stored = SettingsReader.readToStorage(StringResources.GetString(-327620513),"");
+            if (hashPassword(tb_password.Text, stored) == stored)
             {
                 if (ActionMenuItem.Text == MenuLabels.getChangeLang())
                 {
@@ -409,6 +415,7 @@ public sealed class LoginForm : Form
                     InputPanelForm lf = new InputPanelForm();
                     lf.Owner = this;
                     lf.ShowDialog();
+                    lf.Dispose();
                     this.Hide();
                 }
                 else
@@ -444,6 +451,29 @@ public sealed class LoginForm : Form
                                 MessageBoxIcon.Exclamation,
                                 MessageBoxDefaultButton.Button1);
             return;
+        }
+    }
+
+    /// <summary>
+    /// Salted PBKDF2 hash of the password, stored as "salt:hash" in Base64; the salt is taken from the stored value, or new when there is none
+    /// </summary>
+    private static string hashPassword(string password, string stored)
+    {
+        byte[] salt = new byte[16];
+        if (stored.Contains(":"))
+        {
+            salt = Convert.FromBase64String(stored.Split(':')[0]);
+        }
+        else
+        {
+            using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+            {
+                random.GetBytes(salt);
+            }
+        }
+        using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, 10000, HashAlgorithmName.SHA256))
+        {
+            return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(pbkdf2.GetBytes(32));
         }
     }
 

@@ -4,6 +4,8 @@ using Xunit;
 public class LoginFormTests
 {
     private const int PasswordKey = -327620513;
+    // "abcd" as the login screen stores it: salt and PBKDF2-SHA256 hash, in Base64
+    private const string StoredAbcd = "AwoRGB8mLTQ7QklQV15lbA==:lVSdY1h5nQVfrYEg16VJFO+Apu8sjsqqOU1MIfSzgRM=";
 
     public LoginFormTests()
     {
@@ -17,7 +19,7 @@ public class LoginFormTests
     }
 
     [Fact]
-    public void NewPasswordTypedTwiceIsStoredAndOpensTheMainScreen()
+    public void NewPasswordTypedTwiceIsStoredAsAHashAndOpensTheMainScreen()
     {
         string[][] seen = Ui.Isolated(() => new Ui()
             .Then(f => { Assert.Equal(MenuLabels.getEnterNewPassword(), Ui.Get<Label>(f, "lbl_enterpassword").Text); Type(f, "abcd", "abcd"); Ui.Key(Ui.Get<TextBox>(f, "tb_password_verify"), '\r'); })
@@ -26,13 +28,13 @@ public class LoginFormTests
 
         Assert.Equal(new[] { "LoginForm", "InputPanelForm" }, seen[0]);
         Assert.Empty(seen[1]);
-        Assert.Equal("abcd", Ui.Stored(PasswordKey));
+        Assert.DoesNotContain("abcd", Ui.Stored(PasswordKey));
     }
 
     [Fact]
     public void StoredPasswordOpensTheMainScreenAndClosingItEndsTheProgram()
     {
-        Ui.Store(PasswordKey, "abcd");
+        Ui.Store(PasswordKey, StoredAbcd);
         string[][] seen = Ui.Isolated(() => new Ui()
             .Then(f => { Assert.False(Ui.Get<TextBox>(f, "tb_password_verify").Visible); Type(f, "abcd", ""); Ui.Key(Ui.Get<TextBox>(f, "tb_password"), '\r'); })
             .Then(f => f.Close())
@@ -45,7 +47,7 @@ public class LoginFormTests
     [Fact]
     public void StoredPasswordOnlyClosesTheScreenWhenTheActionItemIsNotChangeLanguage()
     {
-        Ui.Store(PasswordKey, "abcd");
+        Ui.Store(PasswordKey, StoredAbcd);
         string[][] seen = Ui.Isolated(() => new Ui()
             .Then(f => { Ui.Get<MenuItem>(f, "ActionMenuItem").Text = "Other"; Type(f, "abcd", ""); Ui.Click(Ui.Get<Control>(f, "btn_login")); })
             .Run(() => Application.Run(new LoginForm())));
@@ -69,8 +71,8 @@ public class LoginFormTests
     [InlineData(null, "abcd", "abce", false)]
     [InlineData(null, "abc", "abc", false)]
     [InlineData(null, "", "", false)]
-    [InlineData("abcd", "wxyz", "", true)]
-    [InlineData("abcd", "", "", true)]
+    [InlineData(StoredAbcd, "wxyz", "", true)]
+    [InlineData(StoredAbcd, "", "", true)]
     public void RejectedPasswordShowsAMessageAndStoresNothing(string stored, string first, string second, bool wrongPassword)
     {
         if (stored != null)

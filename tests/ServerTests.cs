@@ -9,11 +9,12 @@ using StandInServer;
 public abstract class ServerTests : IDisposable
 {
     protected const string Address = "http://127.0.0.1:18099/";
+    protected const string SecureAddress = "https://127.0.0.1:18100/";
     protected const int UserKey = -327620942;
     protected const int PinKey = -327620991;
     protected const int ModeKey = -327619913;
     protected readonly StringWriter log = new StringWriter();
-    private Server server;
+    protected Server server;
 
     protected ServerTests()
     {

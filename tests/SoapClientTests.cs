@@ -1,5 +1,8 @@
+using System;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
 using System.Web.Services.Protocols;
 using pinmanager.MobileProvisioningLogic;
 using pinmanager.PinManagerService;
@@ -12,15 +15,17 @@ public class SoapClientTests : ServerTests
         Serve("1.0", false);
         Register("alice", "1234");
         Register("bob", "5678");
+        string standIn = new X509Certificate(server.CertificateFile).GetCertHashString();
+        ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => errors == SslPolicyErrors.None || certificate.GetCertHashString() == standIn;
     }
 
     /// <summary>
     /// The program's client of the stand-in's service, sending the user's credentials.
     /// </summary>
-    private static T Client<T>(string service, string user, string pin) where T : SoapHttpClientProtocol, new()
+    private static T Client<T>(string url, string user, string pin) where T : SoapHttpClientProtocol, new()
     {
         T client = new T();
-        client.Url = Address + service;
+        client.Url = url;
         client.PreAuthenticate = true;
         client.Credentials = new NetworkCredential(user, pin);
         return client;
@@ -34,7 +39,7 @@ public class SoapClientTests : ServerTests
     [Fact]
     public void ProvisioningClientQueriesLooksUpAndFetchesFromTheServer()
     {
-        MobileProvisioningManagerBeanService service = Client<MobileProvisioningManagerBeanService>("provisioning", "alice", "1234");
+        MobileProvisioningManagerBeanService service = Client<MobileProvisioningManagerBeanService>(Address + "provisioning", "alice", "1234");
 
         ProvisionRecord[] records = service.QueryMobileUsers(new MobileUserQuery { UserName = "bob" });
         Assert.Equal(new[] { "2 bob" }, records.Select(r => r.RecordId + " " + r.Name));
@@ -46,7 +51,7 @@ public class SoapClientTests : ServerTests
     [Fact]
     public void InfoSafeClientSynchronizesCategoriesAndKeepsImageKeys()
     {
-        MobileInfoSafeManager client = Client<MobileInfoSafeManager>("infosafe", "alice", "1234");
+        MobileInfoSafeManager client = Client<MobileInfoSafeManager>(SecureAddress + "infosafe", "alice", "1234");
         InfoSafeSyncRequest request = new InfoSafeSyncRequest();
         request.Infos = new InfoSafeInfoList { Items = new[] { Info(1, "Bank"), Info(2, "Mail"), Info(3, "Bank") } };
         jaxbInfoSafeInfoCategory[] categories = client.SynchronizeInfoCategories(request);
@@ -58,15 +63,22 @@ public class SoapClientTests : ServerTests
         Assert.Equal("title 1", info.Title);
         Assert.Equal(new[] { 7 }, info.imgids);
         Assert.Null(info.Note);
-        Assert.Empty(Client<MobileInfoSafeManager>("infosafe", "bob", "5678").SynchronizeInfoCategories(new InfoSafeSyncRequest()) ?? new jaxbInfoSafeInfoCategory[0]);
+        Assert.Empty(Client<MobileInfoSafeManager>(SecureAddress + "infosafe", "bob", "5678").SynchronizeInfoCategories(new InfoSafeSyncRequest()) ?? new jaxbInfoSafeInfoCategory[0]);
+    }
+
+    [Fact]
+    public void InfoSafeClientSendsNoCredentialsOverPlainHttp()
+    {
+        Assert.Throws<ApplicationException>(() => Client<MobileInfoSafeManager>(Address + "infosafe", "alice", "1234").SynchronizeInfoCategories(new InfoSafeSyncRequest()));
+        Assert.DoesNotContain("sIC", log.ToString());
     }
 
     [Fact]
     public void WrongCredentialsAreRefused()
     {
-        WebException refused = Assert.Throws<WebException>(() => Client<MobileProvisioningManagerBeanService>("provisioning", "alice", "9999").LookupUser(new UserLookupRequest()));
+        WebException refused = Assert.Throws<WebException>(() => Client<MobileProvisioningManagerBeanService>(Address + "provisioning", "alice", "9999").LookupUser(new UserLookupRequest()));
         Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
-        refused = Assert.Throws<WebException>(() => Client<MobileInfoSafeManager>("infosafe", "alice", "9999").SynchronizeInfoCategories(new InfoSafeSyncRequest()));
+        refused = Assert.Throws<WebException>(() => Client<MobileInfoSafeManager>(SecureAddress + "infosafe", "alice", "9999").SynchronizeInfoCategories(new InfoSafeSyncRequest()));
         Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)refused.Response).StatusCode);
     }
 }

@@ -242,6 +242,8 @@ namespace pinmanager
                     System.Net.NetworkCredential myNetworkCredential = Credentials.GetCredential(uri, "Basic");
                     if (myNetworkCredential != null)
                     {
+                        if (uri.Scheme != Uri.UriSchemeHttps)
+                            throw new ApplicationException("Network credentials are sent over https only.");
                         byte[] authBytes = new UTF8Encoding().GetBytes(myNetworkCredential.UserName + ":" + myNetworkCredential.Password);
                         webRequest.Headers["Authorization"] = "Basic " + Convert.ToBase64String(authBytes);
                     }

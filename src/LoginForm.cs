@@ -105,12 +105,12 @@ public sealed class LoginForm : Form
         // mi_exit
         // 
         this.mi_exit.Text = "Exit";
-        this.mi_exit.Click += new System.EventHandler(this.Exit_keypressed);
+        this.mi_exit.Click += new System.EventHandler(this.Exit_Click);
         // 
         // ActionMenuItem
         // 
         this.ActionMenuItem.Text = "Change Language";
-        this.ActionMenuItem.Click += new System.EventHandler(this.Exit_keypressed);
+        this.ActionMenuItem.Click += new System.EventHandler(this.Exit_Click);
         // 
         // pb_bottomline
         // 
@@ -262,7 +262,7 @@ public sealed class LoginForm : Form
         this.Name = "LoginForm";
         this.Text = "Mobile Application";
         this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-        this.Load += new System.EventHandler(this.Parameter_Load);
+        this.Load += new System.EventHandler(this.LoginForm_Load);
         ((System.ComponentModel.ISupportInitialize)(this.btn_login)).EndInit();
         this.ResumeLayout(false);
 
@@ -306,16 +306,16 @@ public sealed class LoginForm : Form
     {
         if (SettingsReader.readToStorage(StringResources.GetString(-327620942), "") == "")
         {
-            ProvisioningForm forms = new ProvisioningForm();
-            forms.Closed += new EventHandler(SetupOl_Closed);
-            forms.ShowDialog();
-            forms.Dispose();
+            ProvisioningForm provisioningForm = new ProvisioningForm();
+            provisioningForm.Closed += new EventHandler(ProvisioningForm_Closed);
+            provisioningForm.ShowDialog();
+            provisioningForm.Dispose();
         }               
     }
     /// <summary>
     /// Provisionierungs-Form wird geschlossen
     /// </summary>
-    private void SetupOl_Closed(object sender, EventArgs e)
+    private void ProvisioningForm_Closed(object sender, EventArgs e)
     {
         if (SettingsReader.readToStorage(StringResources.GetString(-327620942), "") == "")
         {
@@ -338,9 +338,9 @@ public sealed class LoginForm : Form
     }
 
     /// <summary>
-    /// On click ActionMenuItem
+    /// On click mi_exit and ActionMenuItem
     /// </summary>
-    private void Exit_keypressed(object sender, EventArgs e)
+    private void Exit_Click(object sender, EventArgs e)
     {
         this.Close();
     }
@@ -412,10 +412,10 @@ public sealed class LoginForm : Form
 
                     BusyIndicator.setValue(false);
                     Cursor.Current = Cursors.WaitCursor;
-                    InputPanelForm lf = new InputPanelForm();
-                    lf.Owner = this;
-                    lf.ShowDialog();
-                    lf.Dispose();
+                    InputPanelForm inputPanelForm = new InputPanelForm();
+                    inputPanelForm.Owner = this;
+                    inputPanelForm.ShowDialog();
+                    inputPanelForm.Dispose();
                     this.Hide();
                 }
                 else
@@ -480,7 +480,7 @@ public sealed class LoginForm : Form
     /// <summary>
     /// Load der Form, Provisionierung beim ersten Start
     /// </summary>
-    private void Parameter_Load(object sender, EventArgs e)
+    private void LoginForm_Load(object sender, EventArgs e)
     {
         if (SettingsReader.readToStorage(StringResources.GetString(-327619913), "") == "0")
         {

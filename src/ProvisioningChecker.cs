@@ -60,13 +60,13 @@ public sealed class ProvisioningChecker
             jaxbMobileApplicationRequest applicationRequest = createApplicationRequest();
 
             XmlDocument doc = new XmlDocument();
-            String str = StringResources.GetString(-327615225) + applicationRequest.Application
+            String url = StringResources.GetString(-327615225) + applicationRequest.Application
                        + StringResources.GetString(-327615285) + applicationRequest.AppVersion
                        + StringResources.GetString(-327615279) + applicationRequest.ProductFamily
                        + StringResources.GetString(-327615321) + applicationRequest.ProductVersion;
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.ProhibitDtd = true;
-            using (XmlReader reader = XmlReader.Create(str, settings))
+            using (XmlReader reader = XmlReader.Create(url, settings))
             {
                 doc.Load(reader);
             }
@@ -126,8 +126,7 @@ public sealed class ProvisioningChecker
                             request.pv = applicationRequest.ProductVersion;
                             request.sms = true;
                             ActivationResponse response = service.FetchInfo(request);
-                            String Result = response.r;
-                            System.Diagnostics.Process.Start(Result, null);
+                            System.Diagnostics.Process.Start(response.r, null);
                             ended = true;
                             Application.Exit();
                         }
@@ -161,8 +160,7 @@ public sealed class ProvisioningChecker
                             request.pv = applicationRequest.ProductVersion;
                             request.sms = true;
                             ActivationResponse response = service.FetchInfo(request);
-                            String Result = response.r;
-                            System.Diagnostics.Process.Start(Result, null);
+                            System.Diagnostics.Process.Start(response.r, null);
                             ended = true;
                             Application.Exit();
                         }

@@ -274,12 +274,12 @@ public sealed class LoginForm : Form
     private void Init()
     {
         //Layout der Form einstellen
-        pb_top.Image = (this.CurrentAutoScaleDimensions.Height == 96) ? Resources2.ShadowHeadBGSmall() : Resources2.ShadowHeadBG();
-        pb_lefttop.Image = Resources2.cornertopright();
-        pb_righttop.Image = Resources2.cornertopleft();
-        pb_leftdown.Image = Resources2.cornerdownleft();
-        pb_rightdown.Image = Resources2.cornerdownright();
-        pb_logo.Image = (this.CurrentAutoScaleDimensions.Height == 96) ? Resources2.LogoSmall() : Resources2.Logo();
+        pb_top.Image = (this.CurrentAutoScaleDimensions.Height == 96) ? Resources.ShadowHeadBGSmall() : Resources.ShadowHeadBG();
+        pb_lefttop.Image = Resources.cornertopright();
+        pb_righttop.Image = Resources.cornertopleft();
+        pb_leftdown.Image = Resources.cornerdownleft();
+        pb_rightdown.Image = Resources.cornerdownright();
+        pb_logo.Image = (this.CurrentAutoScaleDimensions.Height == 96) ? Resources.LogoSmall() : Resources.Logo();
         //Texte anpassen
         ActionMenuItem.Text = MenuLabels.getChangeLang();
         this.btn_login.Text = MenuLabels.getLogin();

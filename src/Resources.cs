@@ -3,7 +3,7 @@ using System.Drawing;
 /// <summary>
 /// Images of the login screen. The art is missing: each is a blank placeholder sized for its picture box.
 /// </summary>
-public static class Resources2
+public static class Resources
 {
     public static Image ShadowHeadBG() { return new Bitmap(352, 80); }
 
